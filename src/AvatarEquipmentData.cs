@@ -54,7 +54,7 @@ namespace BeastBreaker.Data {
 			if (equipped.TryGetValue(equipment.weaponType, out var list)) {
 				// Walks backwards so RemoveAt does not shift the items still to be checked.
 				for (var i = list.Count - 1; i >= 0; i--)
-					if (equipment.ConflictsWith(list[i]))
+					if (list[i] == equipment || equipment.ConflictsWith(list[i]))
 						list.RemoveAt(i);
 
 				list.Add(equipment);

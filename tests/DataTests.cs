@@ -73,6 +73,17 @@ namespace Tests {
 		}
 
 		[Fact]
+		public void EquippingAComponentTwiceListsItOnce() {
+			var data = new AvatarEquipmentData();
+			var blade = Component(SwordComponentType.Blade);
+			data.Equip(blade);
+			data.Equip(blade);
+			Assert.Single(data.GetEquipped(WeaponType.Sword));
+			data.Unequip(blade);
+			Assert.False(data.IsEquipped(blade));
+		}
+
+		[Fact]
 		public void InventoryKeepsGearPerWeaponType() {
 			var data = new AvatarEquipmentData();
 			var blade = Component(SwordComponentType.Blade);
