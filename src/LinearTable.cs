@@ -49,8 +49,8 @@ namespace BeastBreaker.Data {
 				for (var i = 0; i < items.Length; i++) {
 					if (!int.TryParse(itemStrings[i], out var value)) {
 						Debug.LogError($"Could not parse line value {i}: {line}");
-						// A value that fails to parse stays 0 and the row is still added.
-						break;
+						// A value that fails to parse stops loading too, keeping the rows read so far.
+						return;
 					}
 
 					items[i] = value;
