@@ -9,7 +9,7 @@ using UnityEngine;
 namespace Example {
 	/// <summary>
 	/// Plays the engine's part: creates the assets as the editor would, sets LinearTable's
-	/// serialized CSV field as the serializer would, then runs each job once as game code does.
+	/// serialized CSV field as the serializer would, then calls the library the way game code does.
 	/// </summary>
 	public static class Program {
 		public static void Main() {
@@ -49,49 +49,49 @@ namespace Example {
 			plate.compType = SwordComponentType.Plate;
 			plate.ability = Ability("Block");
 
-			Console.WriteLine($"J8 element '{element.displayName}', identity str {identity.baseStr}, biome max level {biome.maxBeastLevel}, consumable cost {consumable.craftCost} uses {consumable.uses}, ability blue {kit.bladeAbility.bgColor.b}, companion {companion.displayName}");
+			Console.WriteLine($"element '{element.displayName}', identity str {identity.baseStr}, biome max level {biome.maxBeastLevel}, consumable cost {consumable.craftCost} uses {consumable.uses}, ability blue {kit.bladeAbility.bgColor.b}, companion {companion.displayName}");
 			var avatar = new AvatarData();
 			var equipment = avatar.equipment;
-			Console.WriteLine($"J8 avatar companion slots {avatar.companionSlots}, equipped lists empty: {Enum.GetValues<WeaponType>().All(type => !equipment.GetEquipped(type).Any())}");
+			Console.WriteLine($"avatar companion slots {avatar.companionSlots}, equipped lists empty: {Enum.GetValues<WeaponType>().All(type => !equipment.GetEquipped(type).Any())}");
 
 			equipment.Equip(blade);
 			equipment.Equip(plate);
 			equipment.Equip(blade);
-			Console.WriteLine($"J1 blade, plate, blade again: {Names(equipment.GetEquipped(WeaponType.Sword))}");
+			Console.WriteLine($"blade, plate, blade again: {Names(equipment.GetEquipped(WeaponType.Sword))}");
 			equipment.Equip(swordPart);
-			Console.WriteLine($"J1 then sword part: {Names(equipment.GetEquipped(WeaponType.Sword))}");
+			Console.WriteLine($"then sword part: {Names(equipment.GetEquipped(WeaponType.Sword))}");
 			equipment.Equip(kit);
-			Console.WriteLine($"J1 then kit: {Names(equipment.GetEquipped(WeaponType.Sword))}");
+			Console.WriteLine($"then kit: {Names(equipment.GetEquipped(WeaponType.Sword))}");
 			equipment.Unequip(kit);
-			Console.WriteLine($"J1 kit unequipped, equipped: {equipment.IsEquipped(kit)}");
+			Console.WriteLine($"kit unequipped, equipped: {equipment.IsEquipped(kit)}");
 
 			equipment.AddToInventory(kit);
 			equipment.AddToInventory(blade);
-			Console.WriteLine($"J2 sword inventory: {Names(equipment.GetInventory(WeaponType.Sword))}; bow inventory: {Names(equipment.GetInventory(WeaponType.Bow))}");
+			Console.WriteLine($"sword inventory: {Names(equipment.GetInventory(WeaponType.Sword))}; bow inventory: {Names(equipment.GetInventory(WeaponType.Bow))}");
 
 			var copy = new AvatarEquipmentData(equipment);
 			copy.Equip(plate);
 			copy.AddToInventory(plate);
-			Console.WriteLine($"J3 copy equipped: {Names(copy.GetEquipped(WeaponType.Sword))}; source equipped: {Names(equipment.GetEquipped(WeaponType.Sword))}; source inventory: {Names(equipment.GetInventory(WeaponType.Sword))}");
+			Console.WriteLine($"copy equipped: {Names(copy.GetEquipped(WeaponType.Sword))}; source equipped: {Names(equipment.GetEquipped(WeaponType.Sword))}; source inventory: {Names(equipment.GetInventory(WeaponType.Sword))}");
 
-			Console.WriteLine($"J4 kit abilities: {string.Join(", ", kit.GetAllAbilities().Select(a => a.displayName))}; sword part blade slot: {swordPart.GetAbilityForSlot(SwordComponentType.Blade)?.displayName}, plate slot: {swordPart.GetAbilityForSlot(SwordComponentType.Plate)?.displayName ?? "none"}; blade component blade slot: {blade.GetAbilityForSlot(SwordComponentType.Blade)?.displayName}");
+			Console.WriteLine($"kit abilities: {string.Join(", ", kit.GetAllAbilities().Select(a => a.displayName))}; sword part blade slot: {swordPart.GetAbilityForSlot(SwordComponentType.Blade)?.displayName}, plate slot: {swordPart.GetAbilityForSlot(SwordComponentType.Plate)?.displayName ?? "none"}; blade component blade slot: {blade.GetAbilityForSlot(SwordComponentType.Blade)?.displayName}");
 
 			var expedition = new ExpeditionData { quest = quest, biome = biome, description = "Set by hand." };
 			avatar.renownLevel = 2;
 			expedition.cluesFound = 2;
-			Console.WriteLine($"J5 renown 2, clues 2 of 3, can depart: {expedition.CanDepartOnExpedition(avatar)}");
+			Console.WriteLine($"renown 2, clues 2 of 3, can depart: {expedition.CanDepartOnExpedition(avatar)}");
 			expedition.cluesFound = 3;
-			Console.WriteLine($"J5 clues 3 of 3, can depart: {expedition.CanDepartOnExpedition(avatar)}; description: {expedition.description}");
+			Console.WriteLine($"clues 3 of 3, can depart: {expedition.CanDepartOnExpedition(avatar)}; description: {expedition.description}");
 			var open = new ExpeditionData { description = "Free roam." };
-			Console.WriteLine($"J5 no quest, can depart: {open.CanDepartOnExpedition(new AvatarData())}; description: {open.description}");
+			Console.WriteLine($"no quest, can depart: {open.CanDepartOnExpedition(new AvatarData())}; description: {open.description}");
 
 			var table = Table("min,value\n0,10\n5,20\n");
-			Console.WriteLine($"J6 values for 4, 5, -1: {table.GetValue(4)}, {table.GetValue(5)}, {table.GetValue(-1)}");
+			Console.WriteLine($"values for 4, 5, -1: {table.GetValue(4)}, {table.GetValue(5)}, {table.GetValue(-1)}");
 			var broken = Table("min,value\n0,10\n3\n5,20\n");
-			Console.WriteLine($"J6 malformed row, value for 9: {broken.GetValue(9)}");
+			Console.WriteLine($"malformed row, value for 9: {broken.GetValue(9)}");
 
 			var beast = new BeastData(identity, 4);
-			Console.WriteLine($"J7 beast: {beast.displayName}, level {beast.level}");
+			Console.WriteLine($"beast: {beast.displayName}, level {beast.level}");
 		}
 
 		private static AbilityData Ability(string displayName) {
