@@ -10,11 +10,11 @@ namespace BeastBreaker.Data.Equipment {
 		/// </summary>
 		public override bool ConflictsWith(Equipment equipment) {
 			bool Compare(Equipment a, Equipment b) {
-				if (a is SwordShieldPart partComponent && b != null) {
-					if (b is SwordShieldPart part2Component)
-						return partComponent.partType == part2Component.partType;
+				if (a is SwordShieldPart part && b != null) {
+					if (b is SwordShieldPart otherPart)
+						return part.partType == otherPart.partType;
 					if (b is SwordShieldComponent component)
-						switch (partComponent.partType) {
+						switch (part.partType) {
 							case SwordShieldPart.PartType.Sword:
 								return component.compType == SwordComponentType.Blade || component.compType == SwordComponentType.Hilt;
 							case SwordShieldPart.PartType.Shield:
