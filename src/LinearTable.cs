@@ -18,8 +18,7 @@ namespace BeastBreaker.Data {
 				InitTable();
 
 			int currentValue = 0;
-			foreach (var row in table) {
-				var (itemMinValue, itemValue) = row;
+			foreach (var (itemMinValue, itemValue) in table) {
 				if (minValue < itemMinValue)
 					break;
 				currentValue = itemValue;
@@ -31,10 +30,8 @@ namespace BeastBreaker.Data {
 		private void InitTable() {
 			table = new List<(int, int)>();
 			var reader = new StringReader(csvSource.text);
-			{
-				//Skip headers row
-				reader.ReadLine();
-			}
+			//Skip headers row
+			reader.ReadLine();
 			string line;
 			// A blank line splits into one field and stops loading here, so rows after it are
 			// lost.
